@@ -297,6 +297,18 @@ public class FormMain : Form
             }
         }
 
+        if (IsFlexTesterModeSelected && directory.Name.Contains('-'))
+        {
+            txtOutputFolder.Text = CheckFlexRoute(directory, '-');
+            return;
+        }
+
+        if (IsFlexScanModeSelected && directory.Name.Contains('_'))
+        {
+            txtOutputFolder.Text = CheckFlexRoute(directory, '_');
+            return;
+        }
+
         txtOutputFolder.Text = directory.FullName;
     }
 

@@ -102,5 +102,24 @@ namespace FOCIS_2Go.Tests
             Assert.Equal("Remembered", Find<TextBox>("txtCable").Text);
             Assert.Equal("a.jpg", Find<UltraListView>("chkFileSelection").Items.Single().Value);
         }
+
+        [Fact]
+        public void FlexRouteFolderFillsNamesAndDestination()
+        {
+            Start();
+            var device = Find<ComboBox>("cboSeriesTypeSelection");
+            foreach (var (entry, route) in new[] { (2, "A1-B2-C3"), (3, "A1_B2_C3") })
+            {
+                device.SelectedIndex = entry;
+                Call("CheckDirectory", new DirectoryInfo(Path.Combine(_folder, route)));
+                Assert.Equal(new[] { "A1", "B2", "C3", _folder }, new[] { "txtEnd1", "txtEnd2", "txtCable", "txtOutputFolder" }.Select(name => Find<TextBox>(name).Text));
+                Call("CheckDirectory", new DirectoryInfo(Path.Combine(_folder, "out")));
+                Assert.Equal(Path.Combine(_folder, "out"), Find<TextBox>("txtOutputFolder").Text);
+            }
+
+            device.SelectedIndex = 2;
+            var errors = Answering("OK", () => Call("CheckDirectory", new DirectoryInfo(Path.Combine(_folder, "A1-B2"))));
+            Assert.Equal(new[] { Resources.Error_MalformedRoute }, errors);
+        }
     }
 }
