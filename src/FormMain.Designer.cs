@@ -217,11 +217,13 @@ public class FormMain : Form
 
     private void txtEnd1_TextChanged(object sender, EventArgs e)
     {
+        rdioEnd1.Text = txtEnd1.Text;
         UpdateConvertButtonState();
     }
 
     private void txtEnd2_TextChanged(object sender, EventArgs e)
     {
+        rdioEnd2.Text = txtEnd2.Text;
         UpdateConvertButtonState();
     }
 
