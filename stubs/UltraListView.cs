@@ -104,23 +104,17 @@ namespace Infragistics.Win.UltraWinListView
     public class UltraListViewItemsCollection : IEnumerable<UltraListViewItem>
     {
         private readonly ListView _list;
-        private readonly List<UltraListViewItem> _items = new List<UltraListViewItem>();
 
         internal UltraListViewItemsCollection(ListView list) { _list = list; }
 
-        public void Add(UltraListViewItem item)
-        {
-            _items.Add(item);
-            _list.Items.Add(item.ListItem);
-        }
+        public void Add(UltraListViewItem item) { _list.Items.Add(item.ListItem); }
 
-        public void Clear()
-        {
-            _items.Clear();
-            _list.Items.Clear();
-        }
+        public void Clear() { _list.Items.Clear(); }
 
-        public IEnumerator<UltraListViewItem> GetEnumerator() { return _items.GetEnumerator(); }
+        public IEnumerator<UltraListViewItem> GetEnumerator()
+        {
+            return _list.Items.Cast<ListViewItem>().Select(listItem => (UltraListViewItem)listItem.Tag).GetEnumerator();
+        }
 
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
@@ -168,7 +162,7 @@ namespace Infragistics.Win.UltraWinListView
         {
             UltraListViewViewSettings settings = _view == UltraListViewStyle.Details ? ViewSettingsDetails : ViewSettingsList;
             _list.View = _view == UltraListViewStyle.Details ? System.Windows.Forms.View.Details : System.Windows.Forms.View.List;
-            _list.CheckBoxes = settings != null && settings.CheckBoxStyle == CheckBoxStyle.CheckBox;
+            _list.CheckBoxes = settings.CheckBoxStyle == CheckBoxStyle.CheckBox;
         }
 
         public void BeginInit() { _list.BeginUpdate(); }
