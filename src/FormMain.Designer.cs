@@ -256,10 +256,14 @@ public class FormMain : Form
     {
         Settings.Default.DeviceTypeSelection = cboSeriesTypeSelection.SelectedIndex;
         pnlJob.Visible = IsJRCModeSelected;
-        txtCable.Text = TrimLength(txtCable);
-        txtEnd1.Text = TrimLength(txtEnd1);
-        txtEnd2.Text = TrimLength(txtEnd2);
-        txtJob.Text = TrimLength(txtJob);
+        if (IsJRCModeSelected)
+        {
+            txtCable.Text = TrimLength(txtCable);
+            txtEnd1.Text = TrimLength(txtEnd1);
+            txtEnd2.Text = TrimLength(txtEnd2);
+            txtJob.Text = TrimLength(txtJob);
+        }
+
         UpdateConvertButtonState();
     }
 

@@ -152,10 +152,11 @@ namespace FOCIS_2Go.Tests
             Find<ComboBox>("cboSeriesTypeSelection").SelectedIndex = 2;
             Assert.Equal(2, Settings.Default.DeviceTypeSelection);
             Assert.False(Find<Panel>("pnlJob").Visible);
-            Assert.Equal(24, Find<TextBox>("txtEnd1").Text.Length);
+            Assert.Equal(30, Find<TextBox>("txtEnd1").Text.Length);
             Assert.True(Find<Button>("btnConvert").Enabled);
             Find<ComboBox>("cboSeriesTypeSelection").SelectedIndex = 0;
             Assert.True(Find<Panel>("pnlJob").Visible);
+            Assert.Equal(24, Find<TextBox>("txtEnd1").Text.Length);
         }
 
         [Fact]
