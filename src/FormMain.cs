@@ -486,7 +486,7 @@ public class FormMain : Form
         {
             case CMSERIES_INDEX:
             case OFLNONFLXCS_INDEX:
-                outputFolder = Path.Combine(Path.Combine(Path.Combine(txtOutputFolder.Text, string.Format("{0}.job", job)), string.Format("{0}_{1}.rte", end1, end2)), string.Format("{0}.cbl", cable));
+                outputFolder = Path.Combine(Path.Combine(Path.Combine(txtOutputFolder.Text, string.Format("{0}{1}", job, JOB_EXTENSION)), string.Format("{0}_{1}{2}", end1, end2, ROUTE_EXTENSION)), string.Format("{0}{1}", cable, CABLE_EXTENSION));
                 break;
             case OFLFLXCS_INDEX:
                 outputFolder = Path.Combine(txtOutputFolder.Text, string.Format("{0}-{1}-{2}", end1, end2, cable));
@@ -514,7 +514,7 @@ public class FormMain : Form
                 destination += string.Format("{0}_", parsed.Pairing);
             }
 
-            destination += string.Format("{0}", parsed.Fiber);
+            destination += parsed.Fiber;
             if (parsed.Zoom != null)
             {
                 destination += string.Format("_{0}", parsed.Zoom);
