@@ -688,7 +688,7 @@ public class FormMain : Form
         flowLayoutPanel1.WrapContents = false;
         panel1.Controls.Add(cboSeriesTypeSelection);
         panel1.Controls.Add(label6);
-        flowLayoutPanel1.SetFlowBreak(panel1, value: true);
+        flowLayoutPanel1.SetFlowBreak(panel1, true);
         panel1.Location = new System.Drawing.Point(1, 1);
         panel1.Margin = new System.Windows.Forms.Padding(1);
         panel1.Name = "panel1";
@@ -696,7 +696,7 @@ public class FormMain : Form
         panel1.TabIndex = 0;
         cboSeriesTypeSelection.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         cboSeriesTypeSelection.DropDownStyle = ComboBoxStyle.DropDownList;
-        cboSeriesTypeSelection.Items.AddRange(new object[5] { "C&M Series", "OFL250/OFL280 (non-FlexTester)", "OFL280 FlexTester/FLX/CS Series", "FS200 FlexScan Series", "Standalone Inspection Images" });
+        cboSeriesTypeSelection.Items.AddRange(new object[] { "C&M Series", "OFL250/OFL280 (non-FlexTester)", "OFL280 FlexTester/FLX/CS Series", "FS200 FlexScan Series", "Standalone Inspection Images" });
         cboSeriesTypeSelection.Location = new System.Drawing.Point(85, 4);
         cboSeriesTypeSelection.Name = "cboSeriesTypeSelection";
         cboSeriesTypeSelection.Size = new System.Drawing.Size(392, 21);
